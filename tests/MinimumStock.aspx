@@ -1,5 +1,5 @@
 <%
-    System.Data.DataTable table = new System.Data.DataSet().Tables.Add();
+    var table = new System.Data.DataSet().Tables.Add();
     table.Columns.Add("Item");
     table.Rows.Add("Paper");
     table.Rows.Add("Ink");

@@ -1,5 +1,1 @@
 <%@ Page Language="C#" Inherits="Inventory_Report_CrMinimumStock" %>
-<%@ Register Assembly="CrystalDecisions.Web" Namespace="CrystalDecisions.Web" TagPrefix="CR" %>
-<form id="form1" runat="server">
-<CR:CrystalReportViewer ID="CrystalReportViewer1" runat="server" />
-</form>
