@@ -8,7 +8,7 @@ namespace CrystalDecisions.Shared
 
 namespace CrystalDecisions.Web
 {
-    public class CrystalReportViewer : System.Web.UI.Control
+    public class CrystalReportViewer
     {
         public object ReportSource;
     }
@@ -16,7 +16,7 @@ namespace CrystalDecisions.Web
 
 namespace CrystalDecisions.CrystalReports.Engine
 {
-    public class ReportDocument
+    public class ReportDocument : System.ComponentModel.Component
     {
         DataSet dataSource;
         string parameters;
@@ -24,6 +24,10 @@ namespace CrystalDecisions.CrystalReports.Engine
         public void Load(string filename)
         {
             System.IO.File.ReadAllBytes(filename);
+        }
+        public void Close()
+        {
+            dataSource = null;
         }
         public void SetDataSource(DataSet dataSet)
         {

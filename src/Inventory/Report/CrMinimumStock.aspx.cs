@@ -16,6 +16,7 @@ public class Inventory_Report_CrMinimumStock : System.Web.UI.Page
     string invName = "";
     string reportName = "";
     int langId = 1;
+    ReportDocument myReport = new ReportDocument();
     protected void Page_Load(object sender, EventArgs e)
     {
         langId = int.Parse(Request.Params.Get("LangID") != null ? Request.Params.Get("LangID") : "1");
@@ -25,7 +26,6 @@ public class Inventory_Report_CrMinimumStock : System.Web.UI.Page
     {
         DataSet ds = new DataSet();
         ds = (DataSet)Session["dsMinimumStock"];
-        ReportDocument myReport = new ReportDocument();
         reportName = "Minimum Stock ";
         if (langId == 2)
         {
@@ -43,5 +43,10 @@ public class Inventory_Report_CrMinimumStock : System.Web.UI.Page
         myReport.SetParameterValue("invName", reportName);
         myReport.ExportToHttpResponse(ExportFormatType.PortableDocFormat, Response, false, "รายงานค่าต่ำสุดสต๊อก");
         CrystalReportViewer1.ReportSource = myReport;
+    }
+    protected void Page_Unload(object sender, EventArgs e)
+    {
+        myReport.Close();
+        myReport.Dispose();
     }
 }
