@@ -24,8 +24,7 @@ public class Inventory_Report_CrMinimumStock : System.Web.UI.Page
     }
     protected void GenCrystalReport()
     {
-        DataSet ds = new DataSet();
-        ds = (DataSet)Session["dsMinimumStock"];
+        DataSet ds = (DataSet)Session["dsMinimumStock"];
         reportName = "Minimum Stock ";
         if (langId == 2)
         {
